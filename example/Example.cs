@@ -8,7 +8,7 @@ class Example
     static void Main()
     {
         Transform player = new(), view = new(), water = new();
-        new PlayerMovementScript { transform = player, controller = new CharacterController { transform = player } };
+        new PlayerMovementScript { speed = 0.5f, transform = player, controller = new CharacterController { transform = player } };
         new MouseLook { transform = view, playerBody = player };
         var material = new Material { properties = { ["WaveSpeed"] = new Vector4(20, 8, -16, -4), ["_WaveScale"] = 0.5f } };
         new Renderer { transform = water, sharedMaterial = material };

@@ -23,7 +23,7 @@ public class PlayerMovementScript : MonoBehaviour
         Vector3 p = transform.TransformDirection(Vector3.forward);
         if (Input.GetKey(KeyCode.W))
         {
-            currentSpeed += 0.5f;
+            currentSpeed = Mathf.Clamp(currentSpeed + 0.5f, 0f, speed);
         }
         else if(currentSpeed > 0)
         {
