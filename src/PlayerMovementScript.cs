@@ -20,7 +20,7 @@ public class PlayerMovementScript : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        Vector3 p = transform.TransformDirection(Vector3.forward);
+        Vector3 forward = transform.TransformDirection(Vector3.forward);
         if (Input.GetKey(KeyCode.W))
         {
             currentSpeed = Mathf.Clamp(currentSpeed + 0.5f, 0f, speed);
@@ -32,6 +32,6 @@ public class PlayerMovementScript : MonoBehaviour
         }
 
         // SimpleMove applies gravity itself and ignores the vertical part.
-        controller.SimpleMove(p * currentSpeed);
+        controller.SimpleMove(forward * currentSpeed);
     }
 }
