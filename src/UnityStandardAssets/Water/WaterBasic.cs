@@ -15,15 +15,15 @@ namespace UnityStandardAssets.Water
             if (!mat)
                 return;
 
-            var v = mat.GetVector("WaveSpeed");
+            var waveSpeed = mat.GetVector("WaveSpeed");
             var scale = mat.GetFloat("_WaveScale");
 
             var t = Time.time / 20f;
 
             // The offset moves by WaveSpeed times scale every 20 seconds; at 40 s, t is 2.
-            var waveSpeed = v * (t*scale);
+            var rawOffset = waveSpeed * (t*scale);
             // Wrapping to [0,1) keeps the offsets small as time grows.
-            var offset = new Vector4(Mathf.Repeat(waveSpeed.x, 1), Mathf.Repeat(waveSpeed.y, 1), Mathf.Repeat(waveSpeed.z, 1), Mathf.Repeat(waveSpeed.w, 1));
+            var offset = new Vector4(Mathf.Repeat(rawOffset.x, 1), Mathf.Repeat(rawOffset.y, 1), Mathf.Repeat(rawOffset.z, 1), Mathf.Repeat(rawOffset.w, 1));
             mat.SetVector("_WaveOffset", offset);
         }
     }
